@@ -31,14 +31,14 @@ namespace PrettyPing.Classes
 
         private static void saveList(String SaveDir, List<String>addresses)
         {
-            String FileNAme = SaveDir + "\\AddressList.txt";
-            StreamWriter sr = new StreamWriter(FileNAme);
+            String FileName = SaveDir + "\\AddressList.txt";
+            StreamWriter sw = new StreamWriter(FileName);
 
             foreach (String saveAddress in addresses){
-                sr.WriteLine(saveAddress);
+                sw.WriteLine(saveAddress);
             }
 
-            sr.Close();
+            sw.Close();
         }
 
         public static List<String> loadList()
